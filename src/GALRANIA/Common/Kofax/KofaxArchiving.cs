@@ -1,0 +1,31 @@
+using Kofax.ReleaseLib;
+using System.Security.Cryptography;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace GALRANIA.Common.Kofax
+{
+    /// <summary>
+    /// Capture products the connector can export from.
+    /// </summary>
+    enum KfxApplication
+    {
+        Capture,
+        OldCapture,
+        Express,
+        TotalAgility
+    }
+}
+
+namespace CB_ERP_DocumentsKC
+{
+    /// <summary>
+    /// Archiving scenarios: barcode read before or after scanning, or workflow-driven.
+    /// </summary>
+    enum ArchivingScenario
+    {
+        EarlyBarcode,
+        LateBarcode,
+        EarlyWorkflow,
+    }
+}
