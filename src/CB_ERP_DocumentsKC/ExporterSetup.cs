@@ -21,11 +21,15 @@ namespace CB_ERP_DocumentsKC
         {
             if (SetupData != null)
             {
-                Marshal.FinalReleaseComObject(SetupData.BatchFields);
-                Marshal.FinalReleaseComObject(SetupData.CustomProperties);
-                Marshal.FinalReleaseComObject(SetupData.IndexFields);
-                Marshal.FinalReleaseComObject(SetupData.Links);
-                Marshal.FinalReleaseComObject(SetupData);
+                // Only the host's COM objects are released; plain .NET objects are left to the GC.
+                if (Marshal.IsComObject(SetupData))
+                {
+                    Marshal.FinalReleaseComObject(SetupData.BatchFields);
+                    Marshal.FinalReleaseComObject(SetupData.CustomProperties);
+                    Marshal.FinalReleaseComObject(SetupData.IndexFields);
+                    Marshal.FinalReleaseComObject(SetupData.Links);
+                    Marshal.FinalReleaseComObject(SetupData);
+                }
                 SetupData = null;
             }
         }

@@ -101,7 +101,10 @@ using GALRANIA.Common;
         internal void Close()
         {
             CloseConnection();
-            Marshal.FinalReleaseComObject(m_SapSys);
+            if (Marshal.IsComObject(m_SapSys))
+            {
+                Marshal.FinalReleaseComObject(m_SapSys);
+            }
             m_SapSys = null;
         }
 

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using Kofax.ReleaseLib;
-using MF.KGS.ScriptUtil;
 using ReleaseLib=Kofax.ReleaseLib;
 
 namespace GALRANIA.Common.Kofax
