@@ -9,7 +9,7 @@ namespace GALRANIA.Common
     /// </summary>
     internal class ActivationDialog : Form
     {
-        private readonly Label lblStatus = new Label { Dock = DockStyle.Top, Height = 40 };
+        private readonly Label lblStatus = new Label { Dock = DockStyle.Top, Height = 50 };
         private readonly TextBox txtLicense = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
         private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 35, FlowDirection = FlowDirection.RightToLeft };
 
