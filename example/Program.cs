@@ -1,6 +1,6 @@
 // The example host: does the capture host's part, through the host stand-in, and no more.
 //   setup <batch-class-file>
-//   action <batch-class-file> <KfxActionValue>
+//   action <batch-class-file> <KfxActionValue>...
 //   release <batch-class-file> <document-file> Name=Value...
 using System;
 using System.Linq;
@@ -23,9 +23,12 @@ internal static class Program
 
             case "action":
                 var events = new ExporterSetup { SetupData = new ReleaseSetupData(args[1]) };
-                var action = (KfxActionValue)Enum.Parse(typeof(KfxActionValue), args[2]);
-                string data1 = string.Empty, data2 = string.Empty;
-                Console.WriteLine(events.ActionEvent(ref action, ref data1, ref data2));
+                foreach (var arg in args.Skip(2))
+                {
+                    var action = (KfxActionValue)Enum.Parse(typeof(KfxActionValue), arg);
+                    string data1 = string.Empty, data2 = string.Empty;
+                    Console.WriteLine(events.ActionEvent(ref action, ref data1, ref data2));
+                }
                 events.CloseScript();
                 break;
 
