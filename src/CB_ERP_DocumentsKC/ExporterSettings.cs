@@ -280,7 +280,7 @@ namespace CB_ERP_DocumentsKC
         /// </summary>
         internal bool Setup()
         {
-            SetupDialog sd = new SetupDialog(this)
+            using (SetupDialog sd = new SetupDialog(this)
             {
                 TabPageIndex = TabPageIndex,
                 ClientNumber = ClientNumber,
@@ -313,8 +313,7 @@ namespace CB_ERP_DocumentsKC
                 EarlyBarcode = EarlyBarcode,
                 CheckExternalBarcode = CheckExternalBarcode,
                 DocumentType = DocumentType
-            };
-
+            })
             if (DialogResult.OK == sd.ShowDialog())
             {
                 TabPageIndex = sd.TabPageIndex;

@@ -485,6 +485,7 @@ namespace CB_ERP_DocumentsKC.Dialog
             catch (Exception exception)
             {
                MessageBox.Show(exception.Message, Text);
+               btnTestConnection.Enabled = true;
             }
          }
       }
