@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using GALRANIA.Common;
 
-    namespace CB_ERP_DocumentsKC.Sap
+namespace CB_ERP_DocumentsKC.Sap
 {
     /// <summary>
     /// Wraps one Activator system object. Close releases that object, so the instance must not be

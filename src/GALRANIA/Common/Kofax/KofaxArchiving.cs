@@ -1,8 +1,3 @@
-using Kofax.ReleaseLib;
-using System.Security.Cryptography;
-using System.Text.RegularExpressions;
-using System.Windows.Forms;
-
 namespace GALRANIA.Common.Kofax
 {
     /// <summary>
