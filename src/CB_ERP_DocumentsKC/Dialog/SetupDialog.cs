@@ -359,7 +359,7 @@ namespace CB_ERP_DocumentsKC.Dialog
 
          // Each index field gets the value "@" plus its name, so field "Vendor" gives "@Vendor".
          // These values feed the document type menu and the preview.
-         m_IndexFieldValues = releaseSettings.DocumentIndexFields.Select(fieldName => new KfxIndexValue(fieldName.Name, "@" + fieldName.Name)).ToArray();
+         m_IndexFieldValues = releaseSettings.DocumentIndexFields.Select(field => new KfxIndexValue(field.Name, "@" + field.Name)).ToArray();
          EvaluateDocumentType.Instance.UpdateMenu(popupMenuDocumentType, popupMenuDocumentType_ItemClick, m_IndexFieldValues);
 
          // The leading empty name gives both barcode lists a blank entry. Because the blank name
@@ -576,12 +576,12 @@ namespace CB_ERP_DocumentsKC.Dialog
          // Location is relative to the parent, so the group, tab page and tab control offsets are
          // added to get form client coordinates. With the designer layout, (368,144) plus the
          // height of 23 gives (368,167). Adding (10,138), (4,22) and (12,12) gives (394,339).
-         var screenLocation = btnDocumentType.Location;
-         screenLocation.Offset(0, btnDocumentType.Height);
-         screenLocation.Offset(grpArchivingScenario.Location);
-         screenLocation.Offset(tabArchiving.Location);
-         screenLocation.Offset(tabWindow.Location);
-         popupMenuDocumentType.Show(PointToScreen(screenLocation));
+         var menuLocation = btnDocumentType.Location;
+         menuLocation.Offset(0, btnDocumentType.Height);
+         menuLocation.Offset(grpArchivingScenario.Location);
+         menuLocation.Offset(tabArchiving.Location);
+         menuLocation.Offset(tabWindow.Location);
+         popupMenuDocumentType.Show(PointToScreen(menuLocation));
       }
 
       private void popupMenuDocumentType_ItemClick(object sender, EventArgs e)
@@ -690,7 +690,7 @@ namespace CB_ERP_DocumentsKC.Dialog
          // checked.
          if (lstLateBarcode.Enabled)
          {
-            if ((Color.Red == lstLateBarcode.ForeColor || string.IsNullOrEmpty(LateBarcode)))
+            if (Color.Red == lstLateBarcode.ForeColor || string.IsNullOrEmpty(LateBarcode))
             {
                tabWindow.SelectedIndex = 1;
                lstLateBarcode.Focus();
@@ -700,7 +700,7 @@ namespace CB_ERP_DocumentsKC.Dialog
 
          if (lstEarlyBarcode.Enabled)
          {
-            if ((Color.Red == lstEarlyBarcode.ForeColor || string.IsNullOrEmpty(EarlyBarcode)))
+            if (Color.Red == lstEarlyBarcode.ForeColor || string.IsNullOrEmpty(EarlyBarcode))
             {
                tabWindow.SelectedIndex = 1;
                lstEarlyBarcode.Focus();
